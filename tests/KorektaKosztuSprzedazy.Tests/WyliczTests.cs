@@ -18,6 +18,11 @@ namespace KorektaKosztuSprzedazy.Tests
                 .Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Where(c => c.OwningColumn.Visible).Select(c => c.FormattedValue))).ToArray();
         }
 
+        private static object[] Dokumenty(DataGridView grid)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Dokument"].Value).ToArray();
+        }
+
         public static Form1 Wylicz()
         {
             Form1 form = Okna.Uruchom();
@@ -38,16 +43,16 @@ namespace KorektaKosztuSprzedazy.Tests
 
             Okna.Znajdz<MagazynComboBox>(form, "cbMagazyn").SelectedIndex = 1;
             Okna.Znajdz<Button>(form, "btnWylicz").PerformClick();
-            Assert.Equal(new object[] { "KFZ 1/2010" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Dokument"].Value).ToArray());
+            Assert.Equal(new object[] { "KFZ 1/2010" }, Dokumenty(grid));
 
             Okna.Znajdz<MagazynComboBox>(form, "cbMagazyn").SelectedIndex = 0;
             Okna.Znajdz<KategoriaComboBox>(form, "cbKategoria").SelectedIndex = 1;
             Okna.Znajdz<Button>(form, "btnWylicz").PerformClick();
-            Assert.Equal(new object[] { "KFZ 1/2010" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Dokument"].Value).ToArray());
+            Assert.Equal(new object[] { "KFZ 1/2010" }, Dokumenty(grid));
 
             Okna.Znajdz<KategoriaComboBox>(form, "cbKategoria").SelectedIndex = 2;
             Okna.Znajdz<Button>(form, "btnWylicz").PerformClick();
-            Assert.Equal(new object[] { "KFZ 2/2010" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Dokument"].Value).ToArray());
+            Assert.Equal(new object[] { "KFZ 2/2010" }, Dokumenty(grid));
             form.Close();
         }
 

@@ -1,7 +1,9 @@
 using System.Collections;
 using System.Data.Common;
+using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Win32;
+using Telvotia.Controls;
 
 namespace Telvotia.Forms
 {
@@ -20,7 +22,7 @@ namespace Telvotia.Forms
         public void SetConnection(DbConnection conn) { _sqlConn = conn; }
 
         protected void AddToControlsHashtable(Control control, string strName) { m_Controls[strName] = control; }
-        protected void AddToDynCombosHashtable(ComboBox cb, string strName) { m_DynCombos[strName] = cb; }
+        protected void AddToDynCombosHashtable(TworComboBox cb, string strName) { m_DynCombos[strName] = cb; }
         protected void AddToGridsHashtable(DataGridView grid, string strName) { m_Grids[strName] = grid; }
 
         /// <summary>
@@ -31,10 +33,14 @@ namespace Telvotia.Forms
         {
             using (RegistryKey key = TworApplication.getInstance().OpenKey(_strFormName))
                 foreach (DictionaryEntry entry in m_Controls)
-                    if (entry.Value is ComboBox && key.GetValue((string)entry.Key) != null)
-                        foreach (object item in ((ComboBox)entry.Value).Items)
-                            if (item is ControlItem && ((ControlItem)item).Value.ToString() == key.GetValue((string)entry.Key).ToString())
-                                ((ComboBox)entry.Value).SelectedItem = item;
+                {
+                    ComboBox cb = entry.Value as ComboBox;
+                    object saved = key.GetValue((string)entry.Key);
+                    ControlItem item = cb == null || saved == null ? null
+                        : cb.Items.OfType<ControlItem>().FirstOrDefault(i => i.Value.ToString() == saved.ToString());
+                    if (item != null)
+                        cb.SelectedItem = item;
+                }
         }
 
         protected override void OnFormClosing(FormClosingEventArgs e)

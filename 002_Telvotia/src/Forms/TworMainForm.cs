@@ -27,9 +27,8 @@ namespace Telvotia.Forms
 
         protected virtual void LoadDynamicConrolsWithSqlConn()
         {
-            foreach (object cb in m_DynCombos.Values)
-                if (cb is TworComboBox)
-                    ((TworComboBox)cb).SetConnection(_sqlConn);
+            foreach (TworComboBox cb in m_DynCombos.Values)
+                cb.SetConnection(_sqlConn);
         }
 
         protected override void OnLoad(EventArgs e)

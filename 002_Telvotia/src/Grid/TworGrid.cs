@@ -129,8 +129,9 @@ namespace Telvotia.Grid
             if (strTekst == null)
                 return;
             CurrentCell = null;
+            List<DataGridViewColumn> columns = WidoczneKolumny();
             foreach (DataGridViewRow row in Rows)
-                row.Visible = Zawiera(row, strTekst);
+                row.Visible = Zawiera(row, columns, strTekst);
         }
 
         /// <summary>
@@ -141,13 +142,14 @@ namespace Telvotia.Grid
         {
             if (strTekst == null)
                 return;
+            List<DataGridViewColumn> columns = WidoczneKolumny();
             int nStart = CurrentRow == null ? -1 : CurrentRow.Index;
             for (int i = 1; i <= Rows.Count; i++)
             {
                 DataGridViewRow row = Rows[(nStart + i) % Rows.Count];
-                if (row.Visible && Zawiera(row, strTekst))
+                if (row.Visible && Zawiera(row, columns, strTekst))
                 {
-                    CurrentCell = row.Cells[WidoczneKolumny()[0].Index];
+                    CurrentCell = row.Cells[columns[0].Index];
                     row.Selected = true;
                     return;
                 }
@@ -164,9 +166,9 @@ namespace Telvotia.Grid
             }
         }
 
-        private bool Zawiera(DataGridViewRow row, string strTekst)
+        private bool Zawiera(DataGridViewRow row, List<DataGridViewColumn> columns, string strTekst)
         {
-            return WidoczneKolumny().Any(c => Convert.ToString(row.Cells[c.Index].FormattedValue).IndexOf(strTekst, StringComparison.CurrentCultureIgnoreCase) >= 0);
+            return columns.Any(c => Convert.ToString(row.Cells[c.Index].FormattedValue).IndexOf(strTekst, StringComparison.CurrentCultureIgnoreCase) >= 0);
         }
 
         private List<DataGridViewColumn> WidoczneKolumny()
