@@ -23,6 +23,8 @@ INSERT INTO adr__Ewid VALUES (100, 1, 'Hurtownia Alfa'), (101, 1, 'Sklep Beta'),
 -- Correction B (2010-12-20, warehouse 2, category 1): price 5 to 6 on 20 units; 8 sold at 40.
 -- Sales part 8, stock part 12.
 -- Correction C (2011-01-10, warehouse 1, no category): outside December 2010.
+-- Correction D (2010-12-22, warehouse 2, category 2): price 7 to 9 on 10 units, none sold yet.
+-- Sales part 0, stock part 20.
 INSERT INTO dok__Dokument VALUES
  (1, 1, 'PZ 1/2010', '', '2010-11-02', 100, 1, NULL),
  (2, 2, 'FS 1/2010', '', '2010-11-10', 101, 1, NULL),
@@ -33,13 +35,17 @@ INSERT INTO dok__Dokument VALUES
  (7, 5, 'KFZ 2/2010', 'FZ 105/2010', '2010-12-20', 100, 2, 1),
  (8, 1, 'PZ 3/2010', '', '2010-12-01', 100, 1, NULL),
  (9, 2, 'FS 4/2010', '', '2010-12-05', 102, 1, NULL),
- (10, 5, 'KFZ 1/2011', 'FZ 108/2010', '2011-01-10', 100, 1, NULL);
+ (10, 5, 'KFZ 1/2011', 'FZ 108/2010', '2011-01-10', 100, 1, NULL),
+ (11, 1, 'PZ 4/2010', '', '2010-12-02', 100, 2, 2),
+ (12, 5, 'KFZ 3/2010', 'FZ 110/2010', '2010-12-22', 100, 2, 2);
 INSERT INTO dok_Pozycja VALUES
  (11, 1, NULL, 10, 150), (12, 2, NULL, 15, 60), (13, 3, NULL, 15, 40), (14, 4, 11, 2, 0),
  (15, 5, NULL, 5, 100), (16, 6, NULL, 8, 40), (17, 7, 15, 1, 0),
- (18, 8, NULL, 20, 200), (19, 9, NULL, 30, 100), (20, 10, 18, 2, 0);
+ (18, 8, NULL, 20, 200), (19, 9, NULL, 30, 100), (20, 10, 18, 2, 0),
+ (28, 11, NULL, 7, 70), (29, 12, 28, 2, 0);
 INSERT INTO dok_MagRuch VALUES
  (21, 21, 11, 15), (22, 21, 12, 6), (23, 21, 13, 4),
  (24, 24, 15, 20), (25, 24, 16, 8),
- (26, 26, 18, 10), (27, 26, 19, 5);
-INSERT INTO dok_MagWart VALUES (21, 11, 10), (21, 14, 12), (24, 15, 5), (24, 17, 6), (26, 18, 20), (26, 20, 22);
+ (26, 26, 18, 10), (27, 26, 19, 5),
+ (30, 30, 28, 10);
+INSERT INTO dok_MagWart VALUES (21, 11, 10), (21, 14, 12), (24, 15, 5), (24, 17, 6), (26, 18, 20), (26, 20, 22), (30, 28, 7), (30, 29, 9);

@@ -76,20 +76,21 @@ namespace KorektaKosztuSprzedazy
             // Each row is one document. Korekta kosztu sprzedaży is the part of the price change
             // already sold. Korekta wartości magazynu is the whole change on the series minus that
             // part. For example, price 10 to 12 on 15 units, with 10 sold at a booked 100: the
-            // whole change is 30, the sales part is 20, and the stock part is 10. #MAGAZYN# or
+            // whole change is 30, the sales part is 20, and the stock part is 10. A series with
+            // nothing sold yet has a sales part of 0. #MAGAZYN# or
             // #KATEGORIA# equal to -1 disables that filter. #KATEGORIA# 0 matches documents with
             // no category. dok_Id must stay in the select list because the double-click handler
             // reads it.
             zestawienieGrid.SetQuery(
                                     "                select dok_DataWyst As [Data],dok_NrPelny As [Dokument], dok_NrPelnyOryg As [Nr oryginału]," +
-                                    "adr_Nazwa As [Kontrahent],dok_Id,SUM(mw_Cena*IloscSprzedana - KosztSprzedazy) As [Korekta kosztu sprzedaży], " +
-                                    "SUM((mw_Cena-CenaPrzedKorekta)*mr_Ilosc - (mw_Cena*IloscSprzedana - KosztSprzedazy)) As [Korekta wartości magazynu] from dok_MagWart WARTKOR  " +
+                                    "adr_Nazwa As [Kontrahent],dok_Id,SUM(mw_Cena*COALESCE(IloscSprzedana,0) - COALESCE(KosztSprzedazy,0)) As [Korekta kosztu sprzedaży], " +
+                                    "SUM((mw_Cena-CenaPrzedKorekta)*mr_Ilosc - (mw_Cena*COALESCE(IloscSprzedana,0) - COALESCE(KosztSprzedazy,0))) As [Korekta wartości magazynu] from dok_MagWart WARTKOR  " +
 	                                    "inner join dok_Pozycja POZ ON WARTKOR.mw_PozId = ob_Id " +
 	                                    "inner join dok_Pozycja POZ_KORYGOWANA ON POZ_KORYGOWANA.ob_Id = POZ.ob_DoId " +
 	                                    "inner join dok__Dokument ON dok_Id = POZ.ob_DokHanId " +
 	                                    "inner join adr__Ewid on adr_IdObiektu = dok_PlatnikId and adr_TypAdresu = 1 " +
 	                                    "inner join dok_MagRuch ON mr_Id = WARTKOR.mw_SeriaId " +
-	                                    "inner join " +
+	                                    "left join " +
 		                                    " (select WYD.mr_SeriaId,sum(WYD.mr_Ilosc) As IloscSprzedana,sum(ob_WartMag) As KosztSprzedazy " +
 			                                    "from  dok_MagRuch PRZYJ " +
 			                                    "inner join dok_MagRuch WYD ON WYD.mr_SeriaId = PRZYJ.mr_Id " +
@@ -140,7 +141,7 @@ namespace KorektaKosztuSprzedazy
 
         /// <summary>
         /// Columns are formatted after the refresh because they only exist once the query returns.
-        /// Any exception ends the handler without a message.
+        /// Any exception ends the handler with its message shown.
         /// </summary>
         private void btnWylicz_Click(object sender, EventArgs e)
         {
@@ -153,7 +154,10 @@ namespace KorektaKosztuSprzedazy
                 // it.
                 zestawienieGrid.Columns["dok_Id"].Visible = false;
             }
-            catch (Exception) { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Wylicz", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void zestawienieGrid_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
@@ -170,7 +174,7 @@ namespace KorektaKosztuSprzedazy
                 form.m_nIdKorekty = nIdKorekty;
                 form.Text = zestawienieGrid.GetSelectedValue("Dokument").ToString();
                 form.ShowDialog();
-                
+                form.Dispose();
             }
             catch (Exception) { }
         }

@@ -38,8 +38,8 @@ namespace KorektaKosztuSprzedazy
             // Each row is one sales invoice that drew stock from a corrected series. The value is
             // the corrected price times the quantity sold, minus the cost already booked. For
             // example, price 12, sold 10, booked 100 gives 20. Zero results are dropped. The joins
-            // and type filters mirror the main form's query. Keep them in step, or these rows stop
-            // adding up to the listed total.
+            // and type filters mirror the main form's query, where a series with no sales counts 0.
+            // Keep them in step, or these rows stop adding up to the listed total.
             zestawienieGrid.SetQuery("select NrFS As [Faktura sprzedaży], DataFS As [Data], " +
                                         "KontrahentFS As [Kontrahent], mw_Cena*IloscSprzedana - KosztSprzedazy As [Korekta kosztu sprzedaży] " +
                                      "from dok_MagWart WARTKOR " +

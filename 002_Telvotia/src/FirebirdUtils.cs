@@ -16,8 +16,8 @@ namespace Telvotia
         {
             try
             {
-                FbCommand cmd = new FbCommand(strQuery, conn);
-                FbDataReader reader = cmd.ExecuteReader();
+                using FbCommand cmd = new FbCommand(strQuery, conn);
+                using FbDataReader reader = cmd.ExecuteReader();
                 while (reader.Read())
                 {
                     ControlItem MyItem = new ControlItem();
@@ -55,10 +55,10 @@ namespace Telvotia
         {
             try
             {
-                FbCommand cmd = new FbCommand(strQuery, conn);
-                FbDataReader reader = cmd.ExecuteReader();
+                using FbCommand cmd = new FbCommand(strQuery, conn);
+                using FbDataReader reader = cmd.ExecuteReader();
                 // An empty result makes reader[0] throw, which is caught and gives null, the same
-                // as a failed query. The reader is never closed here.
+                // as a failed query.
                 reader.Read();
                 return reader[0];
             }
@@ -74,8 +74,8 @@ namespace Telvotia
             try
             {
                 DataTable NewTable = new DataTable();
-                FbCommand cmd = new FbCommand(strQuery, conn);
-                FbDataReader reader = cmd.ExecuteReader();
+                using FbCommand cmd = new FbCommand(strQuery, conn);
+                using FbDataReader reader = cmd.ExecuteReader();
                 // Columns take the reader's names and types, so duplicate column names in the
                 // query make Add throw and the method returns null.
                 for (int i = 0; i < reader.FieldCount; i++)

@@ -22,9 +22,10 @@ namespace KorektaKosztuSprzedazy.Tests
             FbConnection.CreateDatabase(strPolaczenie, 4096, true, true);
             m_Conn = new FbConnection(strPolaczenie);
             m_Conn.Open();
-            new FbCommand("create table MAGAZYN (ID integer, NAZWA varchar(30))", m_Conn).ExecuteNonQuery();
-            new FbCommand("insert into MAGAZYN values (1, 'Główny')", m_Conn).ExecuteNonQuery();
-            new FbCommand("insert into MAGAZYN values (2, 'Pomocniczy')", m_Conn).ExecuteNonQuery();
+            foreach (string strSql in new[] { "create table MAGAZYN (ID integer, NAZWA varchar(30))",
+                                              "insert into MAGAZYN values (1, 'Główny')", "insert into MAGAZYN values (2, 'Pomocniczy')" })
+                using (FbCommand cmd = new FbCommand(strSql, m_Conn))
+                    cmd.ExecuteNonQuery();
         }
 
         public void Dispose()
@@ -55,6 +56,20 @@ namespace KorektaKosztuSprzedazy.Tests
                 Assert.True(reader.Read());
                 Assert.Equal(2, Convert.ToInt32(reader[0]));
             }
+        }
+
+        /// <summary>
+        /// A statement left open on the connection keeps its table in use.
+        /// </summary>
+        [Fact]
+        public void Zapytania_zwalniaja_tabele()
+        {
+            FirebirdUtils.FillComboboxWithSSQuery("select ID, NAZWA from MAGAZYN", new ComboBox(), m_Conn);
+            FirebirdUtils.GetValueFromQuery("select NAZWA from MAGAZYN where ID = 1", m_Conn);
+            FirebirdUtils.TableFromFirebirdQuery("select ID, NAZWA from MAGAZYN", m_Conn);
+            FirebirdUtils.TableFromFirebirdQuery("select ID, ID from MAGAZYN", m_Conn);
+            using (FbCommand cmd = new FbCommand("drop table MAGAZYN", m_Conn))
+                cmd.ExecuteNonQuery();
         }
 
         [Fact]

@@ -76,14 +76,14 @@ namespace KorektaKosztuSprzedazy.Tests
             Assert.Equal(new[] { "KFZ 2/2010" }, m_Grid.Rows.Cast<DataGridViewRow>().Where(r => r.Visible).Select(r => r.Cells[0].Value).ToArray());
 
             Menu("Filtruj...", Wpisz(""));
-            Assert.Equal(3, m_Grid.Rows.Cast<DataGridViewRow>().Count(r => r.Visible));
+            Assert.Equal(4, m_Grid.Rows.Cast<DataGridViewRow>().Count(r => r.Visible));
         }
 
         [Fact]
         public void Szukaj_idzie_dalej_od_poczatku_i_mowi_gdy_brak()
         {
             string strBrak = null;
-            m_Grid.CurrentCell = m_Grid.Rows[1].Cells[0];
+            m_Grid.CurrentCell = m_Grid.Rows[3].Cells[0];
             Menu("Szukaj...", Wpisz("/2010"));
             Assert.Equal(0, m_Grid.CurrentRow.Index);
             Assert.True(m_Grid.Rows[0].Selected);
@@ -102,7 +102,7 @@ namespace KorektaKosztuSprzedazy.Tests
             string strInfo = null;
             m_Grid.Rows[1].Visible = false;
             Menu("Informacje", f => { strInfo = Okna.Tekst(f); f.DialogResult = DialogResult.OK; });
-            Assert.Equal("Korekty\nLiczba wierszy: 2", strInfo);
+            Assert.Equal("Korekty\nLiczba wierszy: 3", strInfo);
         }
 
         private int Strony()
@@ -123,7 +123,7 @@ namespace KorektaKosztuSprzedazy.Tests
 
             Pokaz("select a.mr_Id As [A], b.mr_Id As [B], c.mr_Id As [C] from dok_MagRuch a, dok_MagRuch b, dok_MagRuch c");
             int nStrony = Strony();
-            Assert.InRange(nStrony, 3, 343);
+            Assert.InRange(nStrony, 3, 512);
             Assert.Equal(nStrony, Strony());
         }
     }

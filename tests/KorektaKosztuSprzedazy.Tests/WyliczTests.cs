@@ -37,7 +37,8 @@ namespace KorektaKosztuSprzedazy.Tests
             Form1 form = Wylicz();
             TworGrid grid = Okna.Znajdz<TworGrid>(form, "zestawienieGrid");
             Assert.Equal(new[] { "2010-12-15|KFZ 1/2010|FZ 100/2010|Hurtownia Alfa|20.00|10.00",
-                                 "2010-12-20|KFZ 2/2010|FZ 105/2010|Hurtownia Alfa|8.00|12.00" },
+                                 "2010-12-20|KFZ 2/2010|FZ 105/2010|Hurtownia Alfa|8.00|12.00",
+                                 "2010-12-22|KFZ 3/2010|FZ 110/2010|Hurtownia Alfa|0.00|20.00" },
                          Wiersze(grid));
             Assert.False(grid.Columns["dok_Id"].Visible);
 
@@ -53,6 +54,17 @@ namespace KorektaKosztuSprzedazy.Tests
             Okna.Znajdz<KategoriaComboBox>(form, "cbKategoria").SelectedIndex = 2;
             Okna.Znajdz<Button>(form, "btnWylicz").PerformClick();
             Assert.Equal(new object[] { "KFZ 2/2010" }, Dokumenty(grid));
+            form.Close();
+        }
+
+        [Fact]
+        public void Wylicz_bez_polaczenia_pokazuje_blad()
+        {
+            Form1 form = Okna.Uruchom();
+            string strTytul = null;
+            Okna.Odpowiedz(f => { strTytul = f.Text; f.DialogResult = DialogResult.OK; });
+            Okna.Znajdz<Button>(form, "btnWylicz").PerformClick();
+            Assert.Equal("Wylicz", strTytul);
             form.Close();
         }
 
