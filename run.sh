@@ -19,7 +19,7 @@ fi
 export FIREBIRD_PASSWORD=$ISC_PASSWORD
 dotnet build
 if [ "$1" = start ]; then
-  mono 001_KorektaKosztuSprzedazy/bin/Debug/net48/KorektaKosztuSprzedazy.exe
+  mono KorektaKosztuSprzedazy/bin/Debug/net48/KorektaKosztuSprzedazy.exe
 else
   xvfb-run -a dotnet test --no-build
 fi
