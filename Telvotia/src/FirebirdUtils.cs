@@ -80,8 +80,7 @@ namespace Telvotia
                 // query make Add throw and the method returns null.
                 for (int i = 0; i < reader.FieldCount; i++)
                 {
-                    Type FileType = reader.GetFieldType(i);
-                    DataColumn column = new DataColumn(reader.GetName(i), FileType);
+                    DataColumn column = new DataColumn(reader.GetName(i), reader.GetFieldType(i));
                     NewTable.Columns.Add(column);
                 }
                 while (reader.Read())
