@@ -17,10 +17,10 @@ namespace Telvotia.Controls
 
         public void SetConnection(DbConnection conn) { _sqlConn = conn; }
 
-        protected void Fill(string strQuery, params ControlItem[] staleItems)
+        protected void Fill(string strQuery, params ControlItem[] fixedItems)
         {
             Items.Clear();
-            Items.AddRange(staleItems);
+            Items.AddRange(fixedItems);
             DbUtils.FillComboboxWithQuery(strQuery, this, _sqlConn);
             SelectedIndex = 0;
         }
